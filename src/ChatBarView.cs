@@ -68,14 +68,14 @@ namespace Alnovia.ChatBar
 			// Passing this as the root attaches the inflated views as children of this
 			// FrameLayout.
 			inflater.Inflate (Resource.Layout.chatbar_layout, this);
+			_messageEditText = FindViewById<EditText> (Resource.Id.messageEditText);
+			_sendButton = FindViewById<ImageButton> (Resource.Id.sendButton);
 		}
 
 		protected override void OnFinishInflate ()
 		{
 			base.OnFinishInflate ();
 
-			// These fields stay null until this runs, and the public members below throw if called
-			// earlier.
 			_messageEditText = FindViewById<EditText> (Resource.Id.messageEditText);
 			_sendButton = FindViewById<ImageButton> (Resource.Id.sendButton);
 		}

@@ -73,12 +73,12 @@ namespace Alnovia.ChatBar.Tests
 		}
 
 		[Fact]
-		public void MadeInCodeInflatesItsViewsButLeavesThemUnbound ()
+		public void MadeInCodeInflatesAndBindsItsViews ()
 		{
 			foreach (var bar in new[] { new ChatBarView (_context), new ChatBarView (_context, null, 0), new ChatBarView (_context, null, 0, 0) }) {
 				Assert.NotNull (MessageBox (bar));
 				Assert.NotNull (SendButton (bar));
-				Assert.Throws<NullReferenceException> (() => bar.MessageText);
+				Assert.Equal ("", bar.MessageText);
 			}
 		}
 
